@@ -66,7 +66,7 @@ namespace dotnetgraphlibrary {
       Draw(g => {
         using (var brush = new SolidBrush(ColorOf(colour)))
           if (filled) g.FillEllipse(brush, x - radius, y - radius, 2 * radius, 2 * radius);
-          else g.DrawEllipse(new Pen(brush), x - radius, y - radius, 2 * radius, 2 * radius);
+          else using (var pen = new Pen(brush)) g.DrawEllipse(pen, x - radius, y - radius, 2 * radius, 2 * radius);
       });
     }
 

@@ -48,7 +48,7 @@ public class JobTests : IDisposable {
     Run("xdotool", "windowfocus --sync " + area);
     Run("xdotool", "key x");
     Assert.True(program.WaitForExit(10000), "the program did not end on a key");
-    program.WaitForExit();
+    program.WaitForExit(); // without a timeout it also waits for the last line of output
     Assert.Equal(0, program.ExitCode);
     lock (output) Assert.Equal(" El programa ha finalizado correctamente " + Environment.NewLine, output.ToString());
   }
@@ -59,10 +59,11 @@ public class JobTests : IDisposable {
     string window = Find("Propia");
     Assert.Equal(" Animación Propia ", Run("xdotool", "getwindowname " + window));
     string area = Inner(window);
-    Until(() => Shows(area, b => Light(b.GetPixel(10, 10)) && Text(b, Dark)), "dark text on white");
+    Func<Bitmap, bool> firstMessage = b => Light(b.GetPixel(10, 10)) && Text(b, Dark);
+    Until(() => Shows(area, firstMessage), "dark text on white");
     Run("xdotool", "mousemove --window " + area + " 200 200 click 3");
     Thread.Sleep(1000);
-    Assert.True(Shows(area, b => Light(b.GetPixel(10, 10)) && Text(b, Dark)), "a right click changed the first message");
+    Assert.True(Shows(area, firstMessage), "a right click changed the first message");
     // The program takes a click only once it waits for one, so each click is repeated until it shows.
     Until(() => Shows(area, b => Dark(b.GetPixel(10, 10)) && Text(b, Light)), "light text on black", () => Run("xdotool", "click 1"));
     Until(() => Shows(area, b => !Text(b, Light) && Green(b.GetPixel(210, 155))), "the circle where the text was", () => Run("xdotool", "click 3"));
