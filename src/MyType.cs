@@ -60,10 +60,9 @@ dotnetgraphlibrary.dotnetgraph.Draw_Circle(numbers_pkg.integer_of(numbers_pkg.ma
  // The dialog's result replaces the 0 set earlier, so that earlier assignment has no effect on the
  // loop; the entry is compared as a numbers.value, not parsed to an int here.
  veces = ada_runtime_pkg.prompt_dialog(mensaje, false)._deep_clone();
-// The loop stops only when contador equals veces exactly; contador starts at 0 and rises by 1, so
-// a negative or fractional entry never matches and the loop does not end, while 0 skips it
-// entirely.
-while ( !numbers_pkg.Oeq(contador, veces)) {
+// The loop stops once contador reaches veces; contador starts at 0 and rises by 1, so a fractional
+// entry is rounded up, while 0 or a negative entry skips it entirely.
+while ( numbers_pkg.Olt(contador, veces)) {
  // One pass draws seven filled circles at the same centre and radius, each covering the last, so
  // only the final colour stays on screen between passes; the sequence is 4, 2, 14, 1, 15, 0, 4, 2.
  dotnetgraphlibrary.dotnetgraph.Draw_Circle(numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 210  /* 210 */))  ,numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 155  /* 155 */)) ,numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 120  /* 120 */)) , (dotnetgraphlibrary.Color_Type)numbers_pkg.integer_of(numbers_pkg. make_value__2 ( 4  /* 4 */)) ,numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 1  /* 1 */)) != (0));

@@ -38,6 +38,8 @@ namespace dotnetgraphlibrary {
       thread.IsBackground = true;
       thread.SetApartmentState(ApartmentState.STA);
       thread.Start();
+      // At the program's end the window closes before its thread could be stopped inside an event.
+      AppDomain.CurrentDomain.ProcessExit += (s, e) => { window.Invoke((MethodInvoker)window.Close); thread.Join(); };
       shown.WaitOne();
       Clear_Window((Color_Type)15);
     }

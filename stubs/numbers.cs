@@ -31,8 +31,6 @@ public static class numbers_pkg {
     return make_string_value(msstring_image(a) + msstring_image(b));
   }
 
-  // Numbers are equal by value and strings by text; a number never equals a string.
-  public static bool Oeq(numbers.value a, numbers.value b) {
-    return a.text == null ? b.text == null && a.number == b.number : a.text == b.text;
-  }
+  // Compares the numbers; a string value has none and counts as 0.
+  public static bool Olt(numbers.value a, numbers.value b) { return a.number < b.number; }
 }

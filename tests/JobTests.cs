@@ -30,10 +30,12 @@ public class JobTests : IDisposable {
     Greet();
   }
 
-  [Fact]
-  public void Animation() {
+  [Theory]
+  [InlineData("3")]
+  [InlineData("2.5")]
+  public void Animation(string count) {
     string area = Greet();
-    Answer("3");
+    Answer(count);
     Until(() => Shows(area, b => Text(b, Light) && Green(b.GetPixel(210, 155))), "the closing line over the green circle");
   }
 
