@@ -63,7 +63,7 @@ dotnetgraphlibrary.dotnetgraph.Draw_Circle(numbers_pkg.integer_of(numbers_pkg.ma
 // The loop stops once contador reaches veces; contador starts at 0 and rises by 1, so a fractional
 // entry is rounded up, while 0 or a negative entry skips it entirely.
 while ( numbers_pkg.Olt(contador, veces)) {
- // One pass draws seven filled circles at the same centre and radius, each covering the last, so
+ // One pass draws eight filled circles at the same centre and radius, each covering the last, so
  // only the final colour stays on screen between passes; the sequence is 4, 2, 14, 1, 15, 0, 4, 2.
  dotnetgraphlibrary.dotnetgraph.Draw_Circle(numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 210  /* 210 */))  ,numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 155  /* 155 */)) ,numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 120  /* 120 */)) , (dotnetgraphlibrary.Color_Type)numbers_pkg.integer_of(numbers_pkg. make_value__2 ( 4  /* 4 */)) ,numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 1  /* 1 */)) != (0));
         dotnetgraphlibrary.dotnetgraph.Draw_Circle(numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 210  /* 210 */))  ,numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 155  /* 155 */)) ,numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 120  /* 120 */)) , (dotnetgraphlibrary.Color_Type)numbers_pkg.integer_of(numbers_pkg. make_value__2 ( 2  /* 2 */)) ,numbers_pkg.integer_of(numbers_pkg.make_value__2 ( 1  /* 1 */)) != (0));
